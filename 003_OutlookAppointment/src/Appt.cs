@@ -60,9 +60,9 @@ namespace OutlookAppointment
             // Set the meeting required attendee
             // in the Recipients collection.
             Outlook.Recipients recips =
-                (Outlook.Recipients)newMeeting.Recipients;
+                newMeeting.Recipients;
             Outlook.Recipient reqRecipient =
-                (Outlook.Recipient)recips.Add("testid");
+                recips.Add("testid");
             // Recipient Type takes an int, so the meeting recipient enum is cast; required
             // attendees show on the To line of the request.
             reqRecipient.Type = (int)
