@@ -12,13 +12,13 @@ namespace OutlookEmail
             // The window opens on the default Drafts folder, where the saved message appears.
             var explorer = outlookApp.Explorers.Add(ns.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderDrafts), Outlook.OlFolderDisplayMode.olFolderDisplayNormal);
             explorer.Activate();
-            var test = (Outlook.MailItem)outlookApp.CreateItem(Outlook.OlItemType.olMailItem);
-            test.To = "user@localhost";
-            test.Subject = "sample email";
-            test.Body = "Hi,\nI'm your sample email.";
+            var newMail = (Outlook.MailItem)outlookApp.CreateItem(Outlook.OlItemType.olMailItem);
+            newMail.To = "user@localhost";
+            newMail.Subject = "sample email";
+            newMail.Body = "Hi,\nI'm your sample email.";
             // Save must come before Quit; otherwise the new message is discarded instead of kept
             // as a draft.
-            test.Save();
+            newMail.Save();
 
             outlookApp.Quit();
         }
@@ -28,6 +28,6 @@ namespace OutlookEmail
     /// </summary>
     public static Microsoft.Office.Interop.Outlook.Application objOutlook = new Microsoft.Office.Interop.Outlook.ApplicationClass();
     public static Microsoft.Office.Interop.Outlook.Folders objFolders = objOutlook.GetNamespace("MAPI").Folders;
-    public static Microsoft.Office.Interop.Outlook.NameSpace objFolder = objOutlook.GetNamespace("MAPI");
+    public static Microsoft.Office.Interop.Outlook.NameSpace objNS = objOutlook.GetNamespace("MAPI");
   }
 }
